@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace ZalveTia.UpLoad
+{
+    /// <summary>
+    /// 上传对象类
+    /// </summary>
+    public partial class GSOUpLoad : IDisposable
+    {
+        #region 属性
+        /// <summary>
+        /// 指向已初始化的 GSUpload 结构体指针
+        /// </summary>
+        private protected unsafe GSC.GSHttpUpload* m_pHttpUpload;
+        #endregion 属性
+
+        #region 事件定义
+        /// <summary>
+        /// 获取上传数据信息的事件。
+        /// </summary>
+        protected static UploadInfoEventHandler m_GetUploadInfoEvent = null;
+        /// <summary>
+        /// 获取上传数据信息的事件。
+        /// </summary>
+        public event UploadInfoEventHandler GetUpLoadInfoEvent
+        {
+            add
+            {
+                // The handler list is static, so subscribing through any instance receives
+                // progress from every upload and stays registered after that instance is disposed.
+                m_GetUploadInfoEvent = (UploadInfoEventHandler)UploadInfoEventHandler.Combine(m_GetUploadInfoEvent, value);
+            }
+            remove
+            {
+                m_GetUploadInfoEvent = (UploadInfoEventHandler)UploadInfoEventHandler.Remove(m_GetUploadInfoEvent, value);
+            }
+        }
+
+        /// <summary>
+        /// 触发上传信息回调事件
+        /// </summary>
+        internal static void OnUploadInfo(UploadInfoEventArgs args)
+        {
+            // Handlers get a null sender, because the raise is static and tied to no single
+            // upload.
+            if (m_GetUploadInfoEvent != null)
+                m_GetUploadInfoEvent(null, args);
+        }
+        #endregion 事件定义
+
+        #region IDispose成员
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                // The native upload handle is freed only on explicit disposal.
+                GSOUpLoad_Delete();
+            }
+        } 
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion IDispose成员
+    }
+}
