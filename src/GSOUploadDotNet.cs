@@ -65,6 +65,15 @@ namespace ZalveTia.UpLoad
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// 删除原生上传结构体
+        /// </summary>
+        private unsafe void GSOUpLoad_Delete()
+        {
+            GSC.GSHttpUpload_Delete(m_pHttpUpload);
+            m_pHttpUpload = null;
+        }
         #endregion IDispose成员
     }
 }
