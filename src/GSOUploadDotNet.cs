@@ -14,6 +14,14 @@ namespace ZalveTia.UpLoad
         /// 指向已初始化的 GSUpload 结构体指针
         /// </summary>
         private protected unsafe GSC.GSHttpUpload* m_pHttpUpload;
+
+        /// <summary>
+        /// 创建上传对象及其原生上传结构体
+        /// </summary>
+        public unsafe GSOUpLoad()
+        {
+            m_pHttpUpload = GSC.GSHttpUpload_Create();
+        }
         #endregion 属性
 
         #region 事件定义

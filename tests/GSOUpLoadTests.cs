@@ -4,6 +4,11 @@ namespace ZalveTia.UpLoad.Tests
 {
     public class GSOUpLoadTests
     {
+        class Probe : GSOUpLoad
+        {
+            public unsafe bool HasHandle => m_pHttpUpload != null;
+        }
+
         [Fact]
         public void UploadInfoReachesAddedHandlersOnly()
         {
@@ -21,6 +26,16 @@ namespace ZalveTia.UpLoad.Tests
             GSOUpLoad.OnUploadInfo(new UploadInfoEventArgs());
             Assert.Null(sender);
             Assert.Same(args, got);
+        }
+
+        [Fact]
+        public void DisposeFreesTheNativeHandle()
+        {
+            var upload = new Probe();
+            Assert.True(upload.HasHandle);
+            upload.Dispose();
+            Assert.False(upload.HasHandle);
+            upload.Dispose();
         }
     }
 }
