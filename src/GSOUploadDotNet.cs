@@ -53,8 +53,7 @@ namespace ZalveTia.UpLoad
         {
             // Handlers get a null sender, because the raise is static and tied to no single
             // upload.
-            if (m_GetUploadInfoEvent != null)
-                m_GetUploadInfoEvent(null, args);
+            m_GetUploadInfoEvent?.Invoke(null, args);
         }
         #endregion 事件定义
 
