@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace ZalveTia.UpLoad
 {
@@ -57,7 +56,7 @@ namespace ZalveTia.UpLoad
         #endregion 事件定义
 
         #region IDispose成员
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
