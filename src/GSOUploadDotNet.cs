@@ -36,11 +36,11 @@ namespace ZalveTia.UpLoad
             {
                 // The handler list is static, so subscribing through any instance receives
                 // progress from every upload and stays registered after that instance is disposed.
-                m_GetUploadInfoEvent = (UploadInfoEventHandler)UploadInfoEventHandler.Combine(m_GetUploadInfoEvent, value);
+                m_GetUploadInfoEvent += value;
             }
             remove
             {
-                m_GetUploadInfoEvent = (UploadInfoEventHandler)UploadInfoEventHandler.Remove(m_GetUploadInfoEvent, value);
+                m_GetUploadInfoEvent -= value;
             }
         }
 
